@@ -4,6 +4,7 @@ namespace ClientExpressionInHierarchy
     using System.Web;
     using System.Web.Mvc;
     using System.Web.Routing;
+    using ClientExpressionInHierarchy.Models;
 
     /// <summary>
     /// Routes, filters and areas are registered once, at application start.
@@ -30,8 +31,23 @@ namespace ClientExpressionInHierarchy
             );
         }
 
+        /// <summary>
+        /// Creates the LoansDB store once per process, loading it from its data files.
+        /// </summary>
+        public static void CreateDatabase()
+        {
+            using (var context = new LoansDBEntities())
+            {
+                if (!context.DatabaseExists())
+                {
+                    context.CreateDatabase();
+                }
+            }
+        }
+
         protected void Application_Start()
         {
+            CreateDatabase();
             AreaRegistration.RegisterAllAreas();
             RegisterGlobalFilters(GlobalFilters.Filters);
             RegisterRoutes(RouteTable.Routes);

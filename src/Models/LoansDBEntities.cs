@@ -1,3 +1,5 @@
+[assembly: System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipAttribute("LoansDBModel", "FK_Properties_Loans", "Loans", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(ClientExpressionInHierarchy.Models.Loan), "Properties", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(ClientExpressionInHierarchy.Models.Property), true)]
+
 namespace ClientExpressionInHierarchy.Models
 {
     using System.Data.Entity.Core.EntityClient;
