@@ -12,9 +12,9 @@ namespace ClientExpressionInHierarchy.Tests
     /// Runs on the store that the site uses, loaded from src/App_Data. Rows added here have ids of
     /// 100 and above.
     /// </summary>
-    public class LoansDBTests
+    public class HomeControllerTests
     {
-        public LoansDBTests()
+        public HomeControllerTests()
         {
             MvcApplication.CreateDatabase();
         }
@@ -22,6 +22,15 @@ namespace ClientExpressionInHierarchy.Tests
         static IQueryable<T> Rows<T>(ActionResult result)
         {
             return ((GridModel)((ViewResult)result).ViewData.Model).Data.Cast<T>().AsQueryable();
+        }
+
+        [Fact]
+        public void IndexSetsTheWelcomeMessageAndAboutShowsItsView()
+        {
+            var controller = new HomeController();
+
+            Assert.Equal("Welcome to ASP.NET MVC!", ((ViewResult)controller.Index()).ViewBag.Message);
+            Assert.IsType<ViewResult>(controller.About());
         }
 
         [Fact]
