@@ -1,5 +1,6 @@
 namespace ClientExpressionInHierarchy.Tests
 {
+    using System.Collections.Generic;
     using System.Data;
     using System.Linq;
     using System.Web.Mvc;
@@ -19,9 +20,9 @@ namespace ClientExpressionInHierarchy.Tests
             MvcApplication.CreateDatabase();
         }
 
-        static IQueryable<T> Rows<T>(ActionResult result)
+        static IEnumerable<T> Rows<T>(ActionResult result)
         {
-            return ((GridModel)((ViewResult)result).ViewData.Model).Data.Cast<T>().AsQueryable();
+            return ((GridModel)((ViewResult)result).ViewData.Model).Data.Cast<T>();
         }
 
         [Fact]
