@@ -40,5 +40,14 @@ namespace ClientExpressionInHierarchy.Controllers
         {
             return View();
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                context.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }
